@@ -28,8 +28,7 @@ namespace BeldaNia
         //连接VPN
         private void btnConnect_Click(object sender, EventArgs e)
         {
-            Vpn.VPN.CreateVPN();
-            lblStatus.Text = "正在连接" + new Vpn.VPN().VPNConnectionName + "……";
+            lblStatus.Text = Vpn.VPN.CreateVPN() ? "正在连接" + new Vpn.VPN().VPNConnectionName + "……" : "连接失败";
         }
 
         //断开VPN

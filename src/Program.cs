@@ -31,6 +31,7 @@ namespace BeldaNia
                 try
                 {
                     Application.Run(new MainWindow());
+                    GC.KeepAlive(runOne);
                 }
                 catch
                 {

@@ -98,6 +98,7 @@ namespace BeldaNia
                     {
                         flag = false;
                     }
+                    pingSend.Dispose();
                     pingSend = null;
                 }
                 catch (System.Exception ex)
@@ -127,6 +128,7 @@ namespace BeldaNia
                     {
                         flag = false;
                     }
+                    pingSend.Dispose();
                     pingSend = null;
                 }
                 catch (System.Exception ex)
@@ -158,6 +160,7 @@ namespace BeldaNia
                     {
                         flag = false;
                     }
+                    pingSend.Dispose();
                     pingSend = null;
                 }
                 catch (System.Exception ex)
@@ -188,7 +191,7 @@ namespace BeldaNia
                     processStartInfo.UseShellExecute = false;
                     // Process.Start returns without waiting for rasdial, so true means only that
                     // the process started, not that the link is up.
-                    Process.Start(processStartInfo);
+                    Process.Start(processStartInfo).Dispose();
                     retval = true;
                 }
                 catch (Exception exc)
@@ -220,7 +223,7 @@ namespace BeldaNia
                     processStartInfo.UseShellExecute = false;
                     // The process is not awaited, so true does not confirm that the link was
                     // dropped.
-                    Process.Start(processStartInfo);
+                    Process.Start(processStartInfo).Dispose();
                     retval = true;
                 }
                 catch (Exception exc)
@@ -245,7 +248,8 @@ namespace BeldaNia
             /// <summary>
             /// 建立VPN连接
             /// </summary>
-            public static void CreateVPN()
+            /// <returns>true=成功,false=失败</returns>
+            public static bool CreateVPN()
             {
                 VPN Profile = new VPN();
                 System.ComponentModel.IContainer components = new
@@ -256,11 +260,12 @@ namespace BeldaNia
                 // only that book.
                 MyPhoneBook.Open();
 
-                // When the entry already exists, it is dialled through rasdial, and this method
-                // does not wait for or report the result.
+                // When the entry already exists, it is dialled through rasdial; this method does
+                // not wait for it and returns only whether rasdial started.
                 if (MyPhoneBook.Entries.Contains(Profile.VPNConnectionName))
                 {
-                    ConnectToVPN();
+                    components.Dispose();
+                    return ConnectToVPN();
                 }
                 else
                 {        
@@ -280,10 +285,12 @@ namespace BeldaNia
                         // DialAsync returns before the connection completes; dial errors raised
                         // later do not reach this catch.
                         MyRasDial.DialAsync();
+                        return true;
                     }
                     catch (Exception con)
                     {
-
+                        components.Dispose();
+                        return false;
                     }
                 }
             } //End Function "CreateVPN"
