@@ -101,7 +101,7 @@ namespace BeldaNia
                     pingSend.Dispose();
                     pingSend = null;
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
                     flag = false;
                 }
@@ -117,8 +117,6 @@ namespace BeldaNia
                 bool flag = false;
                 try
                 {
-                    VPN Profile = new VPN();
-
                     System.Net.NetworkInformation.Ping pingSend = new System.Net.NetworkInformation.Ping();
                     if (pingSend.Send(ipaddress).Status == System.Net.NetworkInformation.IPStatus.Success)
                     {
@@ -131,7 +129,7 @@ namespace BeldaNia
                     pingSend.Dispose();
                     pingSend = null;
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
                     flag = false;
                 }
@@ -163,7 +161,7 @@ namespace BeldaNia
                     pingSend.Dispose();
                     pingSend = null;
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
                     flag = false;
                 }
@@ -194,7 +192,7 @@ namespace BeldaNia
                     Process.Start(processStartInfo).Dispose();
                     retval = true;
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
                     retval = false;
                 }
@@ -226,7 +224,7 @@ namespace BeldaNia
                     Process.Start(processStartInfo).Dispose();
                     retval = true;
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
                     retval = false;
                 }
@@ -287,7 +285,7 @@ namespace BeldaNia
                         MyRasDial.DialAsync();
                         return true;
                     }
-                    catch (Exception con)
+                    catch (Exception)
                     {
                         components.Dispose();
                         return false;
